@@ -25,9 +25,9 @@ namespace PrimaryServiceHost
 
             sh.Open();
 
-            // Keeps the process, and so the host, alive until Enter; the host is never closed
-            // explicitly.
+            // Keeps the host alive until Enter, then closes it.
             Console.ReadLine();
+            sh.Close();
 
         }
 
